@@ -14,11 +14,17 @@ using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UserDesigner;
 using Gartetix.GartetixX.Localization;
+using DevExpress.Data.Browsing;
+using DevExpress.XtraReports.Design;
+using Gartetix.GartetixX.Common;
 
 namespace Gartetix.GartetixX.TemplateDesign
 {
     public partial class DesignControl_PrintTemplates : XtraUserControl
     {
+        private TemplateType _initialType;
+        private TemplateXBase _currentTemplate;
+
         public RibbonControl RibbonBar
         {
             get { return this.ribbonControl1; }
@@ -332,11 +338,12 @@ namespace Gartetix.GartetixX.TemplateDesign
                                 if (_templateType == TemplateType.HeaderFooter)
                                 {
                                     // _currentTemplate is replaced after the report is already
-                                    // open, and SetControlData ran inside
-                                    // OpenReportInReportDesigner, so the name fields still show
-                                    // the previous template's values.
+                                    // open, so the name fields and the licence options are set
+                                    // again for the imported template.
                                     _currentTemplate = new TemplateHeaderFooter();
                                     _currentTemplate.TemplateShort = _report.DisplayName;
+                                    SetControlData();
+                                    SetControlVisibility();
                                     // The data source is set after the report has been handed to
                                     // the designer, unlike in the open and create paths.
                                     _report.DataSource = new TemplateHeaderFooterFields(null, null, null, null, null);
@@ -510,6 +517,115 @@ namespace Gartetix.GartetixX.TemplateDesign
             }
 
             return _saveSuccessFull;
+        }
+
+        private DialogResult CheckReportLayoutSave(XRDesignPanel aPanel)
+        {
+            DialogResult _result = DialogResult.None;
+            if (aPanel != null && aPanel.ReportState == DevExpress.XtraReports.UserDesigner.ReportState.Changed)
+            {
+                _result = MessageDialog.Show(ProLocalization.resMan.GetString("QuestSaveChanges"), ProLocalization.resMan.GetString("SaveTemplate"), MessageBoxButtons.YesNoCancel, MessageDialogIcon.Question);
+                if (_result == DialogResult.Yes && !SaveReportLayout(aPanel))
+                    _result = DialogResult.Cancel;
+            }
+            return _result;
+        }
+
+        private void CloseActiveTab()
+        {
+            if (!(reportDesigner1.ActiveDesignPanel == null))
+                reportDesigner1.ActiveDesignPanel.CloseReport();
+        }
+
+        private void report_DesignerLoaded(object sender, DesignerLoadedEventArgs e)
+        {
+            e.DesignerHost.RemoveService(typeof(IFieldListDragDropService));
+            e.DesignerHost.AddService(typeof(IFieldListDragDropService), new MyFieldListDragDropService(e.DesignerHost, reportDesigner1.ActiveDesignPanel));
+        }
+
+        private void DesignControl_PrintTemplates_Load(object sender, EventArgs e)
+        {
+            if (_initialType != TemplateType.Undefined)
+                CheckStatusCurrentAndOpenNew(_initialType);
+        }
+
+        private void barButtonItemNewHeaderFooter_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            CheckStatusCurrentAndOpenNew(TemplateType.HeaderFooter);
+        }
+
+        private void barButtonItemOpenSubTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenTemplate((TemplateXBase)e.Item.Tag);
+        }
+
+        private void barButtonItemDeleteSubTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            TemplateHeaderFooter _template = (TemplateHeaderFooter)e.Item.Tag;
+            if (MessageDialog.Show(string.Format(ProLocalization.resMan.GetString("QuestDeleteTemplate"), _template.TemplateShort), ProLocalization.resMan.GetString("DeleteTemplate"), MessageBoxButtons.YesNo, MessageDialogIcon.Question) == DialogResult.Yes)
+            {
+                using (Entities _en = CurrentState.GetDefaultEntities(false))
+                {
+                    _en.TemplateHeaderFooter.Remove(_template);
+                    _en.SaveChanges();
+                }
+                if (_currentTemplate is TemplateHeaderFooter && _currentTemplate.TemplateID == _template.TemplateID)
+                {
+                    CloseActiveTab();
+                    _currentTemplate = null;
+                    SetControlData();
+                    SetControlVisibility();
+                }
+                InitializeDialogs();
+            }
+        }
+
+        private void barButtonItemSaveTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(_currentTemplate == null) && !(reportDesigner1.ActiveDesignPanel == null))
+                SaveReportLayout(reportDesigner1.ActiveDesignPanel);
+        }
+
+        private void barButtonItemCloneTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(_currentTemplate == null) && !(reportDesigner1.ActiveDesignPanel == null))
+                CloneTemplate();
+        }
+
+        private void barButtonItemImportTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ImportTemplate();
+        }
+
+        private void barButtonItemEportTemplate_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ExportCurrentTemplate();
+        }
+
+        private void barButtonItemLicenceAlignment_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The licence label is locked in the designer, so these entries are the only way to
+            // move its text.
+            XRControl _licence = reportDesigner1.ActiveDesignPanel.Report.FindControl("xrLabelMandatoryLicence", true);
+            if (!(_licence == null))
+            {
+                _licence.TextAlignment = (DevExpress.XtraPrinting.TextAlignment)e.Item.Tag;
+                reportDesigner1.ActiveDesignPanel.ReportState = DevExpress.XtraReports.UserDesigner.ReportState.Changed;
+                reportDesigner1.ActiveDesignPanel.Refresh();
+            }
+        }
+
+        private void barButtonItemResetToGartetixXWidth_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(reportDesigner1.ActiveDesignPanel == null))
+            {
+                using (DefaultTemplate_HeaderFooter _default = new DefaultTemplate_HeaderFooter())
+                {
+                    reportDesigner1.ActiveDesignPanel.Report.PageWidth = _default.PageWidth;
+                }
+                reportDesigner1.ActiveDesignPanel.ReportState = DevExpress.XtraReports.UserDesigner.ReportState.Changed;
+                reportDesigner1.ActiveDesignPanel.Refresh();
+            }
         }
     }
 }
