@@ -51,6 +51,7 @@ namespace DevExpress.XtraReports.UI
             Attr("Name", aControl.Name), Attr("Dpi", aControl.Dpi), Attr("X", aControl.LocationF.X), Attr("Y", aControl.LocationF.Y),
             Attr("Width", aControl.SizeF.Width), Attr("Height", aControl.SizeF.Height), Attr("Text", aControl.Text),
             Attr("TextAlignment", aControl.TextAlignment), Attr("Rtf", (aControl as XRRichText)?.Rtf),
+            Attr("Font", aControl.Font == null ? null : string.Join(";", aControl.Font.Name, aControl.Font.Size.ToString("R", Inv), aControl.Font.Style)),
             aControl.ExpressionBindings.Select(b => new XElement("ExpressionBinding", Attr("Event", b.EventName), Attr("Property", b.PropertyName), Attr("Expression", b.Expression))),
             aControl.DataBindings.Select(b => new XElement("DataBinding", Attr("Property", b.PropertyName), Attr("Member", b.DataMember))),
             aControl.Controls.Select(ToXml));
@@ -66,6 +67,8 @@ namespace DevExpress.XtraReports.UI
             _control.Text = (string)aElement.Attribute("Text");
             _control.TextAlignment = (XtraPrinting.TextAlignment)Enum.Parse(typeof(XtraPrinting.TextAlignment), (string)aElement.Attribute("TextAlignment"));
             if (_control is XRRichText _rich) _rich.Rtf = (string)aElement.Attribute("Rtf");
+            string[] _font = ((string)aElement.Attribute("Font"))?.Split(';');
+            if (_font != null) _control.Font = new Drawing.DXFont(_font[0], float.Parse(_font[1], Inv), (Drawing.DXFontStyle)Enum.Parse(typeof(Drawing.DXFontStyle), _font[2]));
             foreach (XElement _child in aElement.Elements())
             {
                 if (_child.Name == "ExpressionBinding")
