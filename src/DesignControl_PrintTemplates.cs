@@ -92,8 +92,15 @@ namespace Gartetix.GartetixX.TemplateDesign
                     _barButtonItemsDeleteTemplates.Add(_newBarButtonItemForDelete);
                 }
 
-                // The open entries are only unlinked here, so every rebuild (for example after
-                // each save) leaves the old open items in place alongside the new ones.
+                // Each old open entry is unhooked and disposed like the delete entries below, so
+                // a rebuild (for example after each save) leaves no old open items behind.
+                foreach (BarItemLink _item in barSubItemOpenHeaderFooter.ItemLinks.Reverse().ToList())
+                {
+                    _item.Item.ItemClick -= barButtonItemOpenSubTemplate_ItemClick;
+                    _item.Item.Dispose();
+                    _item.Dispose();
+                }
+
                 barSubItemOpenHeaderFooter.ClearLinks();
                 barSubItemOpenHeaderFooter.AddItems(_barButtonItemsOpenTemplates.ToArray());
 
