@@ -484,8 +484,7 @@ namespace Gartetix.GartetixX.TemplateDesign
                                     {
                                         MessageDialog.Show(ProLocalization.resMan.GetString("ShortExistsChooseDifferent"), ProLocalization.resMan.GetString("SaveTemplate"), MessageBoxButtons.OK, MessageDialogIcon.Exclamation);
                                         _errorOutput = string.Format("{0}", ProLocalization.resManError.GetString("ErrorSavingTemplate"));
-                                        Exception exc = new Exception("Error while saving TemplateX.");
-                                        throw exc;
+                                        throw new Exception("Error while saving TemplateX.");
                                     }
                                     // The entity returned by the save replaces the working copy,
                                     // so later saves keep its assigned ID and update that row.
@@ -509,8 +508,7 @@ namespace Gartetix.GartetixX.TemplateDesign
                         _errorOutput = string.Format("{0}\n{1}", ProLocalization.resMan.GetString("ErrorSavingTemplate"), ProLocalization.resMan.GetString("UnsupportedType"));
                         // Saving is supported only for header/footer templates; any other type
                         // falls through to this exception and the generic save error.
-                        Exception exc = new Exception("DesignControl_PrintTemplates tried to save " + _currentTemplate.GetType().ToString());
-                        throw exc;
+                        throw new Exception("DesignControl_PrintTemplates tried to save " + _currentTemplate.GetType().ToString());
                     }
                 }
             }
