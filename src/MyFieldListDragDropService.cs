@@ -76,7 +76,7 @@ namespace Gartetix.GartetixX.TemplateDesign
                         controlByScreenPoint.Controls.Add(rt);
 
                         // Specify the rich text location.
-                        PointF newPoint = base.BandViewSvc.ControlToClient(new PointF((float)e.X, (float)e.Y), controlByScreenPoint);
+                        PointF newPoint = base.BandViewSvc.ControlToClient(new PointF(e.X, e.Y), controlByScreenPoint);
                         // Convert from 96 DPI to the report's 100 DPI units.
                         newPoint = GraphicsUnitConverter.Convert(newPoint, 96F, 100F);
                         // Centres the element on the drop point, e.g. a drop at (300, 200) places
